@@ -22,6 +22,31 @@ namespace StudentPortalApp.Helper
         public string file_type { get; set; }
 
     }
+    public class BannerResponse
+    {
+        public string id { get; set; }
+        public string banner_img { get; set; }
+    }
+    public class NotificationResponse
+    {
+        public string c_title { get; set; }
+        public string notice { get; set; }
+    }
+    public class User
+    {
+        public string u_username { get; set; }
+        public string u_fname { get; set; }
+        public string u_lname { get; set; }
+        public string u_email { get; set; }
+        public string s_idno { get; set; }
+        public string c_title { get; set; }
+    }
+    public class LoginResponse
+    {
+        public string status { get; set; }
+        public string message { get; set; }
+        public User data { get; set; }
+    }
     public class TaskResponse
     {
         public string id { get; set; }

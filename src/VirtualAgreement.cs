@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace StudentPortalApp
+{
+    public partial class VirtualAgreement : Form
+    {
+        public bool GetMyResult { get; private set; }
+
+        public VirtualAgreement(string message)
+        {
+            InitializeComponent();
+            txtMessage.Text = message;
+        }
+
+        private void btnYes_Click(object sender, EventArgs e)
+        {
+            GetMyResult = true;
+            this.Close();
+        }
+
+        private void btnNo_Click(object sender, EventArgs e)
+        {
+            GetMyResult = false;
+            this.Close();
+        }
+    }
+}
