@@ -24,6 +24,13 @@ namespace StudentPortalApp.Tests
 
         private static string StartServer()
         {
+            // Mono gives xunit's AppDomain a base directory without the closing '/' that the program's paths expect
+            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                var setup = (AppDomainSetup)typeof(AppDomain).GetMethod("getSetup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(AppDomain.CurrentDomain, null);
+                setup.ApplicationBase += Path.DirectorySeparatorChar;
+            }
+
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";

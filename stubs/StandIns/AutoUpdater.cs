@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -27,9 +28,11 @@ namespace AutoUpdaterDotNET
 
         public static event ApplicationExitEventHandler ApplicationExitEvent;
 
+        // Without myAssembly, the version compared is that of the program that calls Start
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Start(string appCast, Assembly myAssembly = null)
         {
-            Assembly assembly = myAssembly ?? Assembly.GetEntryAssembly();
+            Assembly assembly = myAssembly ?? Assembly.GetCallingAssembly();
             SynchronizationContext ui = SynchronizationContext.Current ?? new SynchronizationContext();
             Task.Run(() =>
             {
