@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace StudentPortalApp
 {
-    public static class Program
+    static class Program
     {
         /// <summary>
         /// The main entry point for the application. The one optional argument is the server's base address.

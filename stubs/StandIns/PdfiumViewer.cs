@@ -1,6 +1,6 @@
 // Stand-in (stubs/) for PdfiumViewer, which is not served here: only what MediaDetail calls.
 // Rendering is handed on to pdfium from the bblanchon.PDFium.Linux package, which copies
-// x64/, arm64/ (and x86/, arm/) libpdfium.so beside the program: the one for this CPU is loaded.
+// x64/, arm64/ (and x86/, arm/) libpdfium.so beside the program: StandIns.dll.config maps pdfium to the one for this CPU.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -78,14 +78,8 @@ namespace PdfiumViewer
 
         static NativeMethods()
         {
-            // libpdfium.so names itself libpdfium.so: once loaded from the folder for this CPU, "pdfium" below finds it
-            string folder = RuntimeInformation.ProcessArchitecture.ToString().ToLowerInvariant();
-            dlopen(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder, "libpdfium.so"), 2 | 0x100);
             FPDF_InitLibrary();
         }
-
-        [DllImport("libdl.so.2")]
-        private static extern IntPtr dlopen(string file, int mode);
 
         [DllImport("pdfium")]
         private static extern void FPDF_InitLibrary();
