@@ -108,18 +108,28 @@ namespace StudentPortalApp.Tests
         }
 
         // Runs the action; each modal window that it opens is handed in turn to the next handler, which closes it.
+        // One that no handler expects is closed and fails the test.
         protected static void WithDialogs(Action action, params Action<Form>[] handlers)
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
+            string unexpected = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (dialog != null && next < handlers.Length)
+                if (dialog != null)
                 {
                     seen.Add(dialog);
-                    handlers[next++](dialog);
+                    if (next < handlers.Length)
+                    {
+                        handlers[next++](dialog);
+                    }
+                    else
+                    {
+                        unexpected = dialog.Text + ": " + MessageText(dialog);
+                        dialog.Close();
+                    }
                 }
             };
             timer.Start();
@@ -131,13 +141,14 @@ namespace StudentPortalApp.Tests
             {
                 timer.Dispose();
             }
+            Assert.Null(unexpected);
             Assert.Equal(handlers.Length, next);
         }
 
         // The text of a MessageBox, which is a form of its own under Mono
         protected static string MessageText(Form messageBox)
         {
-            return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(messageBox);
+            return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(messageBox);
         }
 
         // Logs in through the Login window, as a user does, and returns the profile window that it opens.
