@@ -16,7 +16,11 @@ namespace StudentPortalApp
 
         private void Login_FormClosing(object sender, FormClosingEventArgs e)
         {
-            System.Windows.Forms.Application.Exit();
+            // Application.Exit closes every form again, and Mono raises this event for it again
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                System.Windows.Forms.Application.Exit();
+            }
         }
 
         private void btnLogin_Click(object sender, EventArgs e)
