@@ -39,7 +39,7 @@ namespace StudentPortalApp.Tests
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string configuration = new DirectoryInfo(bin).Parent.Name;
             string server = Path.GetFullPath(Path.Combine(bin, "../../../../stubs/Server/bin", configuration, "net10.0/Server.dll"));
-            var process = Process.Start(new ProcessStartInfo("dotnet", "\"" + server + "\" --urls " + url) { UseShellExecute = false, RedirectStandardOutput = true });
+            var process = Process.Start(new ProcessStartInfo("dotnet", "\"" + server + "\" --urls " + url + " --Logging:LogLevel:Default=Warning") { UseShellExecute = false });
             AppDomain.CurrentDomain.ProcessExit += (s, e) => process.Kill();
             for (int i = 0; i < 100; i++)
             {
