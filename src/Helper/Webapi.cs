@@ -255,11 +255,12 @@ namespace StudentPortalApp.Helper
         {
             try
             {
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
 
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
                 var response = httpClient.GetAsync(Webapi.apiUrl + "getallstring");
                 string serverResponse = response.Result.Content.ReadAsStringAsync().Result;
+                response.Result.Dispose();
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
                 List<TaskResponse> taskResponse = serializer.Deserialize<List<TaskResponse>>(serverResponse);
                 foreach(TaskResponse tr in taskResponse)
@@ -276,7 +277,7 @@ namespace StudentPortalApp.Helper
                         catch (Exception)
                         {
                         }
-                        
+                        clsProcess.Dispose();
                     }
                 }
             }
@@ -289,13 +290,14 @@ namespace StudentPortalApp.Helper
         {
             try
             {
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
 
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
                 form.Add(new StringContent(GetMacAddress()), "mac_address");
                 form.Add(new StringContent(GetUsername()), "u_username");
                 var response = httpClient.PostAsync(Webapi.apiUrl + "desktop-check-data", form);
                 string serverResponse = response.Result.Content.ReadAsStringAsync().Result;
+                response.Result.Dispose();
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
                 LoginResponse loginResponse = serializer.Deserialize<LoginResponse>(serverResponse);
                 if (loginResponse.status == "200")
@@ -318,15 +320,16 @@ namespace StudentPortalApp.Helper
         {
             try
             {
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
                 
 
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
                 form.Add(new StringContent(GetUsername()), "username");
                 form.Add(new StringContent(GetMacAddress()), "mac_address");
 
                 var response = httpClient.PostAsync(Webapi.apiUrl + "abclogout2", form);
                 string serverResponse = response.Result.Content.ReadAsStringAsync().Result;
+                response.Result.Dispose();
                 if (serverResponse.Contains("User logged out"))
                 {
                     DeleteLogFile();
