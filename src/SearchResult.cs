@@ -66,7 +66,7 @@ namespace StudentPortalApp
             MediaClass mediaClass = (MediaClass)listBoxResult.Items[e.Index];
             e.DrawBackground();
             e.Graphics.DrawImage(mediaClass.Picture, e.Bounds.Left + ItemMargin, e.Bounds.Top + ItemMargin, 32, 32);
-            string TextToShow = mediaClass.MediaRespnse.file_title + "\n" + mediaClass.MediaRespnse.c_title;
+            string TextToShow = mediaClass.MediaResponse.file_title + "\n" + mediaClass.MediaResponse.c_title;
             e.Graphics.DrawString(TextToShow, e.Font, new SolidBrush(e.ForeColor), e.Bounds.Left + 32 + 2 * ItemMargin, e.Bounds.Top + ItemMargin);
             e.DrawFocusRectangle();
         }
@@ -78,7 +78,7 @@ namespace StudentPortalApp
             {
                 MediaClass itemSelected = (MediaClass)listBoxResult.Items[index];
                 var ser = new JavaScriptSerializer();
-                var mediaDetail = new MediaDetail(ser.Serialize(itemSelected.MediaRespnse), itemSelected.MediaRespnse.file_type);
+                var mediaDetail = new MediaDetail(ser.Serialize(itemSelected.MediaResponse), itemSelected.MediaResponse.file_type);
                 mediaDetail.ShowDialog();
             }
         }

@@ -12,7 +12,7 @@ namespace StudentPortalApp.Tests
     {
         private static string[] Titles(ListBox listBox)
         {
-            return listBox.Items.Cast<object>().Select(item => item is MediaClass media ? media.MediaRespnse.file_title : ((NotificationClass)item).NotificationResponse.notice).ToArray();
+            return listBox.Items.Cast<object>().Select(item => item is MediaClass media ? media.MediaResponse.file_title : ((NotificationClass)item).NotificationResponse.notice).ToArray();
         }
 
         private static ProfileForm LoadedProfile()

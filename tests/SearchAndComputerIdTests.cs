@@ -11,7 +11,7 @@ namespace StudentPortalApp.Tests
     {
         private static string[] Found(SearchResult searchResult)
         {
-            return Field<ListBox>(searchResult, "listBoxResult").Items.Cast<MediaClass>().Select(media => media.MediaRespnse.file_title).ToArray();
+            return Field<ListBox>(searchResult, "listBoxResult").Items.Cast<MediaClass>().Select(media => media.MediaResponse.file_title).ToArray();
         }
 
         [Fact]

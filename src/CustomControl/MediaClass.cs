@@ -6,11 +6,11 @@ namespace StudentPortalApp.CustomControl
     class MediaClass
     {
         public string Name = "";
-        public MediaResponse MediaRespnse = new MediaResponse();
+        public MediaResponse MediaResponse = new MediaResponse();
         public Image Picture = null;
-        public MediaClass(Image picture, MediaResponse mediaRespnse)
+        public MediaClass(Image picture, MediaResponse mediaResponse)
         {
-            MediaRespnse = mediaRespnse;
+            MediaResponse = mediaResponse;
             Picture = picture;
         }
     }
