@@ -48,7 +48,7 @@ namespace StudentPortalApp.Tests
         public void RefreshIconReloadsTheListsWithoutDoublingThem()
         {
             ProfileForm profile = LoadedProfile();
-            Call(profile, "pictureBox7_Click", null, EventArgs.Empty);
+            Call(profile, "pictureBoxRefresh_Click", null, EventArgs.Empty);
             Assert.Equal(2, Field<ListBox>(profile, "listBoxVideo").Items.Count);
             Assert.Equal(2, Field<ListBox>(profile, "listBoxPDF").Items.Count);
             Assert.Equal(2, Field<ListBox>(profile, "listBoxImages").Items.Count);

@@ -69,7 +69,7 @@ namespace StudentPortalApp.Tests
                 if (form is ProfileForm)
                 {
                     Field<System.Windows.Forms.Timer>(form, "timer1").Stop();
-                    form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "Form1_FormClosing");
+                    form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "ProfileForm_FormClosing");
                 }
                 if (form is Login)
                 {
