@@ -94,8 +94,7 @@ namespace StudentPortalApp.Helper
 
         public static string ReadLogFile()
         {
-            string result = "";
-            result = Properties.Settings.Default.UserID;
+            string result = Properties.Settings.Default.UserID;
 
             return result;
         }
@@ -256,8 +255,6 @@ namespace StudentPortalApp.Helper
             try
             {
                 using HttpClient httpClient = new HttpClient();
-
-                using MultipartFormDataContent form = new MultipartFormDataContent();
                 var response = httpClient.GetAsync(Webapi.apiUrl + "getallstring");
                 string serverResponse = response.Result.Content.ReadAsStringAsync().Result;
                 response.Result.Dispose();
