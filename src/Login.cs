@@ -25,7 +25,7 @@ namespace StudentPortalApp
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            string a = "";
+            string message = "";
             try
             {
                 var client = new HttpClient();
@@ -36,7 +36,7 @@ namespace StudentPortalApp
                 var result = client.PostAsync(Webapi.apiUrl + "abclogin2", content);
                 string resultContent = result.Result.Content.ReadAsStringAsync().Result;
 
-                a = resultContent;
+                message = resultContent;
 
                 var ser = new JavaScriptSerializer();
                 var loginResponse = ser.Deserialize<LoginResponse>(resultContent);
@@ -54,12 +54,12 @@ namespace StudentPortalApp
             }
             catch (Exception)
             {
-                if (String.IsNullOrEmpty(a))
+                if (String.IsNullOrEmpty(message))
                 {
-                    a = "Check your internet connection.";
+                    message = "Check your internet connection.";
                 }
-                a = a.Replace("[", string.Empty).Replace("]", string.Empty);
-                MessageBox.Show(a);
+                message = message.Replace("[", string.Empty).Replace("]", string.Empty);
+                MessageBox.Show(message);
             }
         }
     }

@@ -53,7 +53,7 @@ namespace StudentPortalApp
 
         private void ShowPDF(MediaResponse media)
         {
-            string a = "";
+            string message = "";
             try
             {
                 var client = new HttpClient();
@@ -61,7 +61,7 @@ namespace StudentPortalApp
                 byte[] file = result.Result.Content.ReadAsByteArrayAsync().Result;
                 if (!result.Result.IsSuccessStatusCode)
                 {
-                    a = System.Text.Encoding.UTF8.GetString(file);
+                    message = System.Text.Encoding.UTF8.GetString(file);
                 }
 
                 using (PdfDocument document = PdfDocument.Load(new MemoryStream(file)))
@@ -80,11 +80,11 @@ namespace StudentPortalApp
             }
             catch (Exception)
             {
-                if (String.IsNullOrEmpty(a))
+                if (String.IsNullOrEmpty(message))
                 {
-                    a = "Check your internet connection.";
+                    message = "Check your internet connection.";
                 }
-                MessageBox.Show(a);
+                MessageBox.Show(message);
             }
         }
 

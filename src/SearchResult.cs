@@ -25,7 +25,7 @@ namespace StudentPortalApp
 
         private void SearchMedia(string searchText, string fileType, string icon)
         {
-            string a = "";
+            string message = "";
             try
             {
                 var client = new HttpClient();
@@ -34,7 +34,7 @@ namespace StudentPortalApp
                 content.Add(new StringContent(fileType), "file_type");
                 var result = client.PostAsync(Webapi.apiUrl + "abcmedia", content);
                 string resultContent = result.Result.Content.ReadAsStringAsync().Result;
-                a = resultContent;
+                message = resultContent;
 
                 var ser = new JavaScriptSerializer();
                 foreach (MediaResponse obj in ser.Deserialize<List<MediaResponse>>(resultContent))
@@ -48,12 +48,12 @@ namespace StudentPortalApp
             }
             catch (Exception)
             {
-                if (String.IsNullOrEmpty(a))
+                if (String.IsNullOrEmpty(message))
                 {
-                    a = "Check your internet connection.";
+                    message = "Check your internet connection.";
                 }
-                a = a.Replace("[", string.Empty).Replace("]", string.Empty);
-                MessageBox.Show(a);
+                message = message.Replace("[", string.Empty).Replace("]", string.Empty);
+                MessageBox.Show(message);
             }
         }
 
